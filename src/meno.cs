@@ -1,0 +1,67 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Map chooser. The object slides 30 units along X for each step, and next runs from 1 to 5.
+/// </summary>
+public class meno : MonoBehaviour {
+	public Button start;
+	public Button next1;
+	public Button back;
+	private int next = 1;
+	// Use this for initialization
+	void Start () {
+
+		start.onClick.AddListener(() => {
+			if(next == 1){
+			// Only positions 1 and 2 have a scene; at positions 3 to 5, start does nothing.
+			Application.LoadLevel("city");
+			}
+			if(next == 2){
+				Application.LoadLevel("city 1");
+			}
+			
+			
+		});
+		next1.onClick.AddListener(() => { 
+			if(next < 5){
+				transform.Translate(30,0,0);
+				next++;
+			}
+			
+			
+		});
+		back.onClick.AddListener(() => { 
+			if(next > 1){
+				transform.Translate(-30,0,0);
+				next--;
+			}
+		
+		});
+
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// W and S give the same step and the same 1 to 5 limits as the buttons, so both kinds of
+		// input keep next and the position in step.
+		if(next < 5){
+			if(Input.GetKeyDown(KeyCode.W)){
+				transform.Translate(30,0,0);
+				next++;
+			}
+		}
+		if(next > 1){
+			if(Input.GetKeyDown(KeyCode.S)){
+				transform.Translate(-30,0,0);
+				next--;
+			}
+
+		}
+
+
+
+	
+	}
+}
