@@ -17,8 +17,8 @@ public class khabidan : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		// Alternates between moving up 1 and moving back down. next and next2 always change
-		// together, so each press undoes the one before.
+		// Alternates between moving up 1 and moving back down. low changes next and next2
+		// together, med changes next alone, so each button undoes only its own raise.
 		low.onClick.AddListener(() => { 
 			if(next == 1){
 				transform.Translate(0,1,0);
@@ -34,10 +34,11 @@ public class khabidan : MonoBehaviour {
 		med.onClick.AddListener(() => { 
 			if(next == 1){
 				transform.Translate(0,2,0);
+				next++;
 
-
-			}else if(next2 == 2){
-
+			}else if(next2 == 1){
+				transform.Translate(0,-2,0);
+				next--;
 			}
 
 		});

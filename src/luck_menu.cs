@@ -87,9 +87,9 @@ public class luck_menu : MonoBehaviour
     {//چیزاییکه میتوانیم با جمع شدن خوردهای بیشتر استفاده کنیم
         // This chain runs every frame and re-applies the current level. It only turns items on and
         // placeholders off, so lowering money while the scene runs never locks anything again.
-        // Values below zero or above ten match no branch, and the Start state stays: every item
-        // hidden, every placeholder shown. Each branch repeats the whole list of every lower
-        // level, so a new item goes into its own level and every higher one.
+        // Values below zero match no branch, and the Start state stays: every item hidden, every
+        // placeholder shown; ten and above show every item. Each branch repeats the whole list of
+        // every lower level, so a new item goes into its own level and every higher one.
         if (money == 0)
         {
             // Peykan has no placeholder to hide, so level zero needs only this line.
@@ -417,10 +417,10 @@ public class luck_menu : MonoBehaviour
             dmazda.gameObject.SetActive(false);
             dparssub2.gameObject.SetActive(false);
         }
-        else if (money == 10)
+        else if (money >= 10)
         {
-            // Level 10 is the highest level handled. It adds parssub3 and sainasub3, so all 24
-            // items are shown and all 23 placeholders hidden.
+            // Level 10 and above. It adds parssub3 and sainasub3, so all 24 items are shown and
+            // all 23 placeholders hidden.
             pride.gameObject.SetActive(true);
             peykan.gameObject.SetActive(true);
             ring1.gameObject.SetActive(true);

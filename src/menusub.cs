@@ -37,8 +37,8 @@ public class menusub : MonoBehaviour {
 	public GameObject menulock4;
 	public GameObject menulock5;
 	/// <summary>
-	/// Toggle state shared by both variant buttons: 1 means the variant view is closed, 2 means it
-	/// is open. Any other value makes both buttons do nothing.
+	/// Toggle state of the sainasub view, and change2 of the peugeosub view: 1 means the view is
+	/// closed, 2 means it is open. Any other value makes that button do nothing.
 	/// </summary>
 	public int change = 1;
 	public int change2 = 1;
@@ -377,18 +377,17 @@ public class menusub : MonoBehaviour {
 		});
 
 		
-		// Uses the same change counter as the other variant button, so opening one view and then
-		// pressing the other button closes it instead.
+		// Uses its own counter, change2, so the other variant button cannot close this view.
 		peugeosub.onClick.AddListener(() => { 
-			if(change == 1){
-				change++;
+			if(change2 == 1){
+				change2++;
 				menupeugeot.gameObject.SetActive(true);
 				camera1.gameObject.SetActive(false);
 				camerapeugeot.gameObject.SetActive(true);
 				// Turns about Y rather than X; the close branch undoes it with +45.
 				peugeoboot.transform.Rotate(0,-45,0);
-			}else if(change == 2){
-				change--;
+			}else if(change2 == 2){
+				change2--;
 				menupeugeot.gameObject.SetActive(false);
 				camerapeugeot.gameObject.SetActive(false);
 				camera1.gameObject.SetActive(true);

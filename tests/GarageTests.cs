@@ -158,7 +158,7 @@ public class GarageTests : SceneTest
 
     [Theory]
     [InlineData(3, 14, 13)]
-    [InlineData(11, 0, 0)]
+    [InlineData(11, 24, 23)]
     public void UnlockedItemsFollowTheLevelInMoney(int money, int itemsShown, int placeholdersHidden)
     {
         Run("pref money " + money, "add luck_menu", "frame");
@@ -171,13 +171,15 @@ public class GarageTests : SceneTest
     }
 
     [Fact]
-    public void LowRaisesThenLowersAndMedRaisesOnlyWhileLowHasNot()
+    public void LowAndMedEachRaiseThenLowerAndNeitherMovesWhileTheOtherHasRaised()
     {
-        Run("add khabidan", "click med");
+        Run("add khabidan", "click med", "click low");
         Assert.Equal(2, Transform("khabidan").position.y);
+        Run("click med");
+        Assert.Equal(0, Transform("khabidan").position.y);
         Run("click low", "click med", "click hard");
-        Assert.Equal(3, Transform("khabidan").position.y);
+        Assert.Equal(1, Transform("khabidan").position.y);
         Run("click low");
-        Assert.Equal(2, Transform("khabidan").position.y);
+        Assert.Equal(0, Transform("khabidan").position.y);
     }
 }
