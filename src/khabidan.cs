@@ -2,7 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The class name differs from the file name.
+/// Ride-height buttons: low raises this object by 1 and med by 2, and the next press of the same
+/// button lowers it again; neither moves it while the other's raise is in place.
 /// </summary>
 public class khabidan : MonoBehaviour {
 
@@ -12,33 +13,33 @@ public class khabidan : MonoBehaviour {
 	public Button hard;
 
 
-	private int next = 1;
-	private int next2 = 1;
+	private int height = 1;
+	private int lowHeight = 1;
 	// Use this for initialization
 	void Start () {
 		
-		// Alternates between moving up 1 and moving back down. low changes next and next2
-		// together, med changes next alone, so each button undoes only its own raise.
+		// Alternates between moving up 1 and moving back down. low changes height and lowHeight
+		// together, med changes height alone, so each button undoes only its own raise.
 		low.onClick.AddListener(() => { 
-			if(next == 1){
+			if(height == 1){
 				transform.Translate(0,1,0);
-				next++;
-				next2++;
-			}else if(next2 == 2){
+				height++;
+				lowHeight++;
+			}else if(lowHeight == 2){
 				transform.Translate(0,-1,0);
-				next--;
-				next2--;
+				height--;
+				lowHeight--;
 			}
 
 		});
 		med.onClick.AddListener(() => { 
-			if(next == 1){
+			if(height == 1){
 				transform.Translate(0,2,0);
-				next++;
+				height++;
 
-			}else if(next2 == 1){
+			}else if(lowHeight == 1){
 				transform.Translate(0,-2,0);
-				next--;
+				height--;
 			}
 
 		});
