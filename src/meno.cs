@@ -2,39 +2,39 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Map chooser. The object slides 30 units along X for each step, and next runs from 1 to 5.
+/// Map chooser. The object slides 30 units along X for each step, and map runs from 1 to 5.
 /// </summary>
 public class meno : MonoBehaviour {
 	public Button start;
 	public Button next1;
 	public Button back;
-	private int next = 1;
+	private int map = 1;
 	// Use this for initialization
 	void Start () {
 
 		start.onClick.AddListener(() => {
-			if(next == 1){
+			if(map == 1){
 			// Only positions 1 and 2 have a scene; at positions 3 to 5, start does nothing.
 			Application.LoadLevel("city");
 			}
-			if(next == 2){
+			if(map == 2){
 				Application.LoadLevel("city 1");
 			}
 			
 			
 		});
 		next1.onClick.AddListener(() => { 
-			if(next < 5){
+			if(map < 5){
 				transform.Translate(30,0,0);
-				next++;
+				map++;
 			}
 			
 			
 		});
 		back.onClick.AddListener(() => { 
-			if(next > 1){
+			if(map > 1){
 				transform.Translate(-30,0,0);
-				next--;
+				map--;
 			}
 		
 		});
@@ -45,17 +45,17 @@ public class meno : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// W and S give the same step and the same 1 to 5 limits as the buttons, so both kinds of
-		// input keep next and the position in step.
-		if(next < 5){
+		// input keep map and the position in step.
+		if(map < 5){
 			if(Input.GetKeyDown(KeyCode.W)){
 				transform.Translate(30,0,0);
-				next++;
+				map++;
 			}
 		}
-		if(next > 1){
+		if(map > 1){
 			if(Input.GetKeyDown(KeyCode.S)){
 				transform.Translate(-30,0,0);
-				next--;
+				map--;
 			}
 
 		}
