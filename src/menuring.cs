@@ -18,7 +18,7 @@ public class menuring : MonoBehaviour {
     /// 1 means the normal view is active and 2 means the rim view is open; the rings button flips
     /// between the two.
     /// </summary>
-    private int selects2 = 1;
+    private int view = 1;
     private int ringselec = 1;
 
     // Use this for initialization
@@ -26,7 +26,7 @@ public class menuring : MonoBehaviour {
         // The same button opens and closes the rim view. The counter has to change in step with
         // the cameras, or the next click would repeat the same branch.
         rings.onClick.AddListener(() => {
-            if (selects2 == 1)
+            if (view == 1)
             {
                 
                 // The normal camera goes off before the rim camera comes on, so only one camera
@@ -36,16 +36,16 @@ public class menuring : MonoBehaviour {
                 butring1.gameObject.SetActive(true);
                 butring2.gameObject.SetActive(true);
                 butring3.gameObject.SetActive(true);
-                selects2++;
+                view++;
             }
-            else if (selects2 == 2)
+            else if (view == 2)
             {
                 cameraring.gameObject.SetActive(false);
                 camera1.gameObject.SetActive(true);
                 butring1.gameObject.SetActive(false);
                 butring2.gameObject.SetActive(false);
                 butring3.gameObject.SetActive(false);
-                selects2--;
+                view--;
             }
         });
 
